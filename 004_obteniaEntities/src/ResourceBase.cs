@@ -174,7 +174,7 @@ namespace obtenia.Entities
 	[CLSCompliant(true)]
 	[DataObject]
 	[Serializable]
-	public abstract class ResourceBase : obtenia.Entities.EntityBase, obtenia.Entities.IResource, obtenia.Entities.IEntityId<ResourceKey>
+	public abstract class ResourceBase : obtenia.Entities.EntityBase, obtenia.Entities.IResource, obtenia.Entities.IEntityId<ResourceKey>, System.ICloneable, System.ComponentModel.IEditableObject, System.ComponentModel.IComponent, System.IDisposable
 	{
 		#region Variables
 	

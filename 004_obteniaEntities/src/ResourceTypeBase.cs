@@ -819,12 +819,6 @@ public abstract partial class ResourceTypeBase : EntityBase , IResourceType, IEn
 
     #region ResourceTypeEventHandler
 
-    #region ResourceTypeEventHandler
-	/// <summary>
-	/// Represents the method that will handle the <see cref="ResourceTypeBase.ColumnChanging"/> event of a <see cref="ResourceType"/>.
-	/// </summary>
-	public delegate void ResourceTypeEventHandler(object sender, ResourceTypeEventArgs e);
-	#endregion
 
     #endregion
 
