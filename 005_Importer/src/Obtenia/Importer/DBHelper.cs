@@ -219,7 +219,7 @@ namespace Obtenia.Importer
         {
             Log(string.Format(CultureInfo.InvariantCulture, "NEWSGROUP : {0}", args.Value));
 
-            ProcessResource(args, ResourceTypeList.NEWSGROUP);
+            ProcessResource(args, ResourceTypeList.newsgroup);
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace Obtenia.Importer
         {
             Log(string.Format(CultureInfo.InvariantCulture, "EDITOR : {0}", args.Value));
 
-            ProcessResource(args, ResourceTypeList.EDITOR);
+            ProcessResource(args, ResourceTypeList.editor);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace Obtenia.Importer
         {
             Log(string.Format(CultureInfo.InvariantCulture, "ALTLANG : {0} {1}", args.Language, args.Value));
 
-            ProcessResource(args, ResourceTypeList.ALTLANG);
+            ProcessResource(args, ResourceTypeList.altlang);
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace Obtenia.Importer
         {
             Log(string.Format(CultureInfo.InvariantCulture, "RELATED : {0}", args.Value));
 
-            ProcessResource(args, ResourceTypeList.RELATED);
+            ProcessResource(args, ResourceTypeList.related);
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace Obtenia.Importer
         {
             Log(string.Format(CultureInfo.InvariantCulture, "SYMBOLIC : {0} {1}", args.Value, args.Title));
 
-            ProcessResource(args, ResourceTypeList.SYMB);
+            ProcessResource(args, ResourceTypeList.symbolic);
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace Obtenia.Importer
         {
             Log(string.Format(CultureInfo.InvariantCulture, "NARROW : {0}", args.Value));
 
-            ProcessResource(args, ResourceTypeList.NARROW);
+            ProcessResource(args, ResourceTypeList.narrow);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace Obtenia.Importer
         {
             Log(string.Format(CultureInfo.InvariantCulture, "TOPIC : {0} {1} {2}", args.Value, args.Catid, args.Title));
 
-            args.WriteXml(ResourceTypeList.TOPIC, _importWriter, ++_rowCount);
+            args.WriteXml(ResourceTypeList.topic, _importWriter, ++_rowCount);
 
             _categoryCount++;
             // Set after the row is written; later resources in this topic use this catid.
