@@ -892,7 +892,7 @@ namespace obtenia
         {
             // Exclude with an empty type list excludes nothing, so every related child type is
             // loaded at one level.
-            this.DeepLoad(entity, false, DeepLoadType.Exclude, Type.EmptyTypes);
+            this.DeepLoad(entity, false, DeepLoadType.ExcludeChildren, Type.EmptyTypes);
         }
 
 
@@ -911,7 +911,7 @@ namespace obtenia
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(LocalizedName entity, bool deep)
         {
-            this.DeepLoad(entity, deep, DeepLoadType.Exclude, Type.EmptyTypes);
+            this.DeepLoad(entity, deep, DeepLoadType.ExcludeChildren, Type.EmptyTypes);
         }
 
 
@@ -967,7 +967,7 @@ namespace obtenia
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<LocalizedName> entityCollection)
         {
-            this.DeepLoad(entityCollection, false, DeepLoadType.Exclude, Type.EmptyTypes);
+            this.DeepLoad(entityCollection, false, DeepLoadType.ExcludeChildren, Type.EmptyTypes);
         }
 
 
@@ -984,7 +984,7 @@ namespace obtenia
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<LocalizedName> entityCollection, bool deep)
         {
-            this.DeepLoad(entityCollection, deep, DeepLoadType.Exclude, Type.EmptyTypes);
+            this.DeepLoad(entityCollection, deep, DeepLoadType.ExcludeChildren, Type.EmptyTypes);
         }
 
 
@@ -1043,7 +1043,7 @@ namespace obtenia
         public override bool DeepSave(LocalizedName entity)
 		{
 			// An empty exclude list means every child type is saved along with the entity.
-			return this.DeepSave(entity, DeepSaveType.Exclude, Type.EmptyTypes);
+			return this.DeepSave(entity, DeepSaveType.ExcludeChildren, Type.EmptyTypes);
 		}
 
 
@@ -1106,7 +1106,7 @@ namespace obtenia
         [DataObjectMethod(DataObjectMethodType.Update)]
         public virtual bool DeepSave(TList<LocalizedName> entityCollection)
 		{
-			return this.DeepSave(entityCollection, DeepSaveType.Exclude, Type.EmptyTypes);
+			return this.DeepSave(entityCollection, DeepSaveType.ExcludeChildren, Type.EmptyTypes);
 		}
 
 

@@ -990,7 +990,7 @@ namespace obtenia
 		public virtual void DeepLoad(ResourcePerCategory entity)
 		{
 			// Excludes with an empty type list means no child type is left out.
-			DeepLoad(entity, false, DeepLoadType.Excludes, new Type[]{});
+			DeepLoad(entity, false, DeepLoadType.ExcludeChildren, new Type[]{});
 		}
 		
 		/// <summary>
@@ -1001,7 +1001,7 @@ namespace obtenia
 		{
 			// Excludes with an empty type list means no child type is left out, and depth follows
 			// the deep argument.
-			DeepLoad(entity, deep, DeepLoadType.Excludes, new Type[]{});
+			DeepLoad(entity, deep, DeepLoadType.ExcludeChildren, new Type[]{});
 		}
 		
 		/// <summary>
@@ -1053,9 +1053,9 @@ namespace obtenia
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<ResourcePerCategory> entityCollection)
 		{
-			// Calls ServiceBase's implementation directly rather than the override in this class,
+			// Calls the override below, which hands the list to the provider,
 			// with no child type excluded.
-			base.DeepLoad(entityCollection,false, DeepLoadType.Excludes, new Type[]{});
+			DeepLoad(entityCollection,false, DeepLoadType.ExcludeChildren, new Type[]{});
 		}
 
 		/// <summary>
@@ -1064,9 +1064,9 @@ namespace obtenia
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<ResourcePerCategory> entityCollection, bool deep)
 		{
-			// Calls ServiceBase's implementation directly rather than the override in this class,
+			// Calls the override below, which hands the list to the provider,
 			// with no child type excluded.
-			base.DeepLoad(entityCollection, deep, DeepLoadType.Excludes, new Type[]{});
+			DeepLoad(entityCollection, deep, DeepLoadType.ExcludeChildren, new Type[]{});
 		}
 		#endregion
 		

@@ -1,0 +1,11 @@
+using System;
+
+namespace obtenia
+{
+	/// <summary>
+	/// The base class of the processors that <see cref="ProcessorEventArgs"/> carries.
+	/// </summary>
+	public abstract class ProcessorBase
+	{
+	}
+}
