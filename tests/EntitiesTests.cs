@@ -105,6 +105,24 @@ namespace obtenia.Tests
 			Assert.Equal(new[] { saved }, list.DeletedItems);
 			Assert.Equal(EntityState.Deleted, saved.EntityState);
 		}
+
+		[Fact]
+		public void ListIsToldOfAChangeOnceAndNotWhileAnEditIsOpen()
+		{
+			Category category = CategoryBase.CreateCategory(1, 10, null);
+			TList<Category> list = new TList<Category>();
+			list.Add(category);
+			int changes = 0;
+			list.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) changes++; };
+
+			((System.ComponentModel.IEditableObject)category).BeginEdit();
+			category.IdLabel = 11;
+			((System.ComponentModel.IEditableObject)category).EndEdit();
+			Assert.Equal(0, changes);
+
+			category.IdLabel = 12;
+			Assert.Equal(1, changes);
+		}
 	}
 
 	/// <summary>

@@ -93,6 +93,17 @@ namespace obtenia.Entities
 		}
 
 		/// <summary>
+		/// Drops the item changes that BindingList raises from the entities' PropertyChanged: the
+		/// entities report their changes through <see cref="EntityChanged"/>, which they hold back
+		/// during an edit.
+		/// </summary>
+		protected override void OnListChanged(System.ComponentModel.ListChangedEventArgs e)
+		{
+			if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemChanged || e.PropertyDescriptor == null)
+				base.OnListChanged(e);
+		}
+
+		/// <summary>
 		/// Binds the added entity to this list.
 		/// </summary>
 		protected override void InsertItem(int index, T item)
