@@ -89,6 +89,21 @@ namespace obtenia.Tests
 		}
 
 		[Fact]
+		public void CancelChangesBeforeAnyAcceptKeepsTheNewEntityUsable()
+		{
+			EntityBase[] entities = { CategoryBase.CreateCategory(1, 10, 5), ImportBase.CreateImport(1, 7, "Top", "", "", null),
+				LanguageBase.CreateLanguage("English"), LocalizedNameBase.CreateLocalizedName("Arts", 1),
+				ResourceBase.CreateResource(1, "http://www.example.org/", 6), ResourcePerCategoryBase.CreateResourcePerCategory(1, 2),
+				ResourceTypeBase.CreateResourceType("link") };
+			foreach (EntityBase entity in entities)
+			{
+				entity.CancelChanges();
+				Assert.Equal(EntityState.Added, entity.EntityState);
+				Assert.True(entity.IsValid);
+			}
+		}
+
+		[Fact]
 		public void RemovingFromListKeepsOnlySavedEntitiesAsDeleted()
 		{
 			Category saved = CategoryBase.CreateCategory(1, 10, null);
@@ -200,6 +215,24 @@ namespace obtenia.Tests
 			ResourcePerCategoryKey loaded = new ResourcePerCategoryKey();
 			loaded.Load(link.EntityId.ToDictionary());
 			Assert.Equal(link.EntityId, loaded);
+		}
+
+		[Fact]
+		public void FilterSplitsIntoItsConditionsAtEachKeyword()
+		{
+			Func<string, string[]> split = filter =>
+			{
+				Expressions expressions = new Expressions(filter);
+				string[] texts = new string[expressions.Count];
+				for (int i = 0; i < texts.Length; i++)
+					texts[i] = expressions.Item(i).Text;
+				return texts;
+			};
+
+			Assert.Equal(new[] { "a=1", "b=2" }, split("a=1 and b=2"));
+			Assert.Equal(new[] { "a=1", "b" }, split("a=1 OR b"));
+			Assert.Equal(new[] { "a=1", "b=2", "c=3" }, split("a=1 AND b=2 or c=3"));
+			Assert.Equal(new[] { "a=1 or b=2", "c=3" }, split("a=1 or b=2 and c=3"));
 		}
 	}
 }

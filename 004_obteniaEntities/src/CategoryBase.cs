@@ -536,9 +536,8 @@ namespace obtenia.Entities
 			// Reject changes that are being currently edited by the user...
 			((IEditableObject) this).CancelEdit();
 			// Restores the snapshot taken by the last AcceptChanges. If AcceptChanges has never
-			// run, entityData stays null after this line. The clone keeps later edits from
+			// run, entityData is kept. The clone keeps later edits from
 			// altering the snapshot, so it can be restored again.
-			this.entityData = null;
 			if (_originalData != null) 
 			{
 				this.entityData = _originalData.Clone() as CategoryEntityData;

@@ -30,11 +30,12 @@ namespace obtenia.Entities
 		/// <param name="HoleFilterExpression"></param>
 		public void SplitFilter( string HoleFilterExpression )
 		{
-			// Start marks where the next piece begins and is carried into the OR pass. Keywords
+			// Start marks where the next piece begins and is carried into the OR pass, which
+			// goes on from there: an OR before the last AND stays inside that AND piece. Keywords
 			// match in any case and need a space on each side.
 			int Start = 0;
 			int i = 5;
-			while( i <= HoleFilterExpression.Length -5 )
+			while( i <= HoleFilterExpression.Length )
 			{			
 				string ExpressionChecker = HoleFilterExpression.Substring(i-5,5).ToUpper();
 				if (ExpressionChecker == " AND ")
@@ -47,8 +48,8 @@ namespace obtenia.Entities
 				i ++;
 			}
 
-			i = 4;
-			while( i <= HoleFilterExpression.Length -4 )
+			i = Start + 4;
+			while( i <= HoleFilterExpression.Length )
 			{			
 				string ExpressionChecker = HoleFilterExpression.Substring(i-4,4).ToUpper();
 				if (ExpressionChecker == " OR ")

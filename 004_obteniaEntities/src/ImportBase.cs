@@ -732,9 +732,7 @@ namespace obtenia.Entities
 			// grid edit.
 			me.CancelEdit(); // being in a txn starts with this call
 						
-			// If AcceptChanges was never called there is no original data, and entityData stays
-			// null; later property access then throws.
-			this.entityData = null;
+			// If AcceptChanges was never called there is no original data, and entityData is kept.
 			if (this._originalData != null)
 			{
 				this.entityData = this._originalData.Clone() as ImportEntityData;

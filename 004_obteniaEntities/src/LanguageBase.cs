@@ -515,11 +515,7 @@ namespace obtenia.Entities
 		{
 			((IEditableObject)this).CancelEdit();
 		
-			//reset the backup entity
-			entityData = null;
-
-			// With no prior AcceptChanges, entityData stays null, and any later property access
-			// will throw.
+			// With no prior AcceptChanges, entityData is kept.
 			if (_originalData != null)
 			{
 				//reset the backup entity

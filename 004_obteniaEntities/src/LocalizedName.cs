@@ -523,9 +523,7 @@ namespace obtenia.Entities
 		{
 			((IEditableObject)this).CancelEdit();
 			// The CancelEdit call above ends any open edit first. If that item was new to binding,
-			// it may also have been removed from its list.
-			entityData = null;
-		
+			// it may also have been removed from its list. Without a snapshot entityData is kept.
 			if (_originalData != null)
 			{
 				// A clone is restored so that later edits cannot alter the snapshot.

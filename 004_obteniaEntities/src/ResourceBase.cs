@@ -735,10 +735,7 @@ namespace obtenia.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			// If AcceptChanges was never called, entityData is left null after this. Any property
-			// read or write afterwards will then fail.
-			entityData = null;
-
+			// If AcceptChanges was never called, entityData is kept.
             if (this._originalData != null)
             {
 			    // The baseline is cloned again so that it stays intact for a later cancel.

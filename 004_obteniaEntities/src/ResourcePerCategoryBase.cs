@@ -549,7 +549,7 @@ namespace obtenia.Entities
 			IEditableObject obj = this as IEditableObject;
 			// Any pending edit is ended first, so its backup cannot be put back afterwards.
 			obj.CancelEdit();
-			this.entityData = null;
+			// Without a snapshot (AcceptChanges never ran) entityData is kept.
 			if (this._originalData != null)
 				this.entityData = _originalData.Clone() as ResourcePerCategoryEntityData;
 		}

@@ -294,10 +294,7 @@ public abstract partial class ResourceTypeBase : EntityBase , IResourceType, IEn
 			// CancelEdit first restores the pre-edit snapshot, but it is then replaced by the
 			// original data, so an open edit is discarded either way.
 			obj.CancelEdit();
-            this.entityData = null;
-            
-            // Without a prior AcceptChanges there is no original snapshot and entityData is left
-            // null, so later property access throws NullReferenceException.
+            // Without a prior AcceptChanges there is no original snapshot and entityData is kept.
             if (this._originalData != null)
             {
                 this.entityData = this._originalData.Clone() as ResourceTypeEntityData;
