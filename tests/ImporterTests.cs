@@ -90,5 +90,32 @@ namespace obtenia.Tests
 			var error = Assert.Throws<XmlException>(() => DBHelper.Process(rdf));
 			Assert.Contains("there should be a <catid> element", error.Message);
 		}
+
+		[Fact]
+		public void ATopicWithoutTitleKeepsTheNextTopic()
+		{
+			DBHelper.Process(WriteRdf("notitle", Rdf.Replace("<d:Title></d:Title>", "")));
+
+			var categories = DataRepository.CategoryProvider.GetAll();
+			Assert.Equal(new[] { 2, 3, 4 }, categories.Select(c => c.Id).OrderBy(i => i));
+			var names = DataRepository.LocalizedNameProvider.GetAll();
+			Assert.Equal("Top/Arts/Music", names.Single(n => n.Id == categories.Single(c => c.Id == 3).IdLabel).Name);
+			Assert.Equal("Arts en francais", names.Single(n => n.Id == categories.Single(c => c.Id == 4).IdLabel).Name);
+		}
+
+		[Fact]
+		public void ImportRowsSkipChildElementsTheyDoNotKnow()
+		{
+			Uri file = WriteRdf("unknown", "<ROOT><Import><idRow>1</idRow><note>old</note><catid>2</catid><extra/>"
+				+ "<value>Top/Arts</value></Import><Import><idRow>2</idRow><catid>3</catid></Import></ROOT>");
+			var rows = new System.Collections.Generic.List<string>();
+			using (XmlImportDataReader reader = new XmlImportDataReader(file.LocalPath))
+			{
+				System.Data.IDataReader data = reader;
+				while (reader.Read())
+					rows.Add(data.GetValue(0) + " " + data.GetValue(1) + " " + data.GetValue(3));
+			}
+			Assert.Equal(new[] { "1 2 Top/Arts", "2 3 " }, rows);
+		}
 	}
 }

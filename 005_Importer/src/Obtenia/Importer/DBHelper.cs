@@ -63,6 +63,7 @@ namespace Obtenia.Importer
             _typeOfLog = TypeOfLog.Lite;
             _numberOfLog = 0;
             _rowCount = 0;
+            _categoryCount = 0;
             _catid = null;
 
             var obteniaRdfHelper = new ObteniaRdfHelper(pathToRDF);
@@ -92,13 +93,19 @@ namespace Obtenia.Importer
             _importWriter.WriteStartDocument(true);
             _importWriter.WriteStartElement("ROOT");
 
-            // Handlers write rows into _importWriter during this call, so the writer has to be
-            // open first.
-            obteniaRdfHelper.Parse();
+            try
+            {
+                // Handlers write rows into _importWriter during this call, so the writer has to be
+                // open first.
+                obteniaRdfHelper.Parse();
 
-            // Closes any elements still open, including ROOT.
-            _importWriter.WriteEndDocument();
-            _importWriter.Close();
+                // Closes any elements still open, including ROOT.
+                _importWriter.WriteEndDocument();
+            }
+            finally
+            {
+                _importWriter.Close();
+            }
 
 
             #region Bulk Insert Code

@@ -161,24 +161,35 @@ namespace Obtenia.Importer
                             reader.Read();
                             cname = reader.Value;
                             reader.Read();
-                            // Skips every node up to d:Title. If a topic has no title, this goes
-                            // on into later topics and can reach the end of the file without
-                            // stopping.
+                            // Skips every node up to d:Title. A topic with no title stops at its own
+                            // end tag instead, so it keeps an empty title and later topics are kept.
                             while (String.Compare(reader.Name, "d:Title", true,
                                                   CultureInfo.InvariantCulture) !=
-                                   0)
+                                   0 && !(reader.NodeType == XmlNodeType.EndElement &&
+                                          String.Compare(reader.Name, "topic", true, CultureInfo.InvariantCulture) == 0))
                             {
                                 reader.Read();
                             }
 
                             // The title text follows the start tag; the next Read leaves the
                             // reader on its end tag.
-                            reader.Read();
-                            title = reader.Value;
-                            reader.Read();
+                            bool titled = reader.NodeType == XmlNodeType.Element;
+                            title = string.Empty;
+                            if (titled)
+                            {
+                                reader.Read();
+                                title = reader.Value;
+                                reader.Read();
+                            }
                             // The numeric catid goes into Catid and the r:id path into Value,
                             // matching the event-args order (catid, title, value).
                             OnTopicLoaded(cname, title, cid);
+                            // Without a title the reader stands on the topic's end tag, which the
+                            // next Read passes, so the topic is left here.
+                            if (!titled)
+                            {
+                                OnTopicLeft();
+                            }
                             break;
 
 
@@ -192,10 +203,9 @@ namespace Obtenia.Importer
 
                         case "altlang":
                             reader.MoveToAttribute("r:resource");
-                            // The resource has the form "language:path", split on the first colons
-                            // only. A value with no colon throws IndexOutOfRange, and any text
-                            // after a second colon is lost.
-                            var sl = reader.Value.Split(':');
+                            // The resource has the form "language:path", split on the first colon
+                            // only. A value with no colon throws IndexOutOfRange.
+                            var sl = reader.Value.Split(new[] { ':' }, 2);
                             OnAltlangLoaded(sl[0], sl[1]);
                             break;
                         case "symbolic":
@@ -204,7 +214,7 @@ namespace Obtenia.Importer
                             reader.MoveToAttribute("r:resource");
                             // Same "prefix:path" split as altlang; the prefix becomes Title and
                             // the part after the first colon becomes Value.
-                            var sr = reader.Value.Split(':');
+                            var sr = reader.Value.Split(new[] { ':' }, 2);
                             OnSymbolicLoaded(sr[0], sr[1]);
                             break;
                         case "editor":
@@ -215,7 +225,7 @@ namespace Obtenia.Importer
                             reader.MoveToAttribute("r:resource");
                             // Only the part after the first colon is kept. For example
                             // "news:comp.lang.c" gives "comp.lang.c".
-                            var strings = reader.Value.Split(':');
+                            var strings = reader.Value.Split(new[] { ':' }, 2);
                             OnNewsgroupLoaded(strings[1]);
                             break;
                         case "related":

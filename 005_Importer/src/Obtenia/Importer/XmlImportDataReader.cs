@@ -122,6 +122,13 @@ namespace Obtenia.Importer
                                     xw.WriteStartElement("language");
                                     break;
                                 default:
+                                    // Another child is copied too, so its end tag closes it and not
+                                    // the row; the table has no column for it and leaves it out. The
+                                    // root is not copied: its end tag closes "Imports".
+                                    if (Depth > 0)
+                                    {
+                                        xw.WriteStartElement(Name);
+                                    }
                                     break;
                             }
 
@@ -141,8 +148,6 @@ namespace Obtenia.Importer
                         break;
                     case XmlNodeType.EndElement:
                         // Every end tag closes an element in the copy, including the root's.
-                        // Unknown child elements open nothing, so an unknown end tag would close
-                        // the wrong element.
                         xw.WriteEndElement();
 
                         if (string.Compare(Name, "Import", false, CultureInfo.InvariantCulture) == 0)
@@ -195,9 +200,8 @@ namespace Obtenia.Importer
         /// </returns>
         bool IDataReader.NextResult()
         {
-            // There is only one result set, so this moves to the next row instead of returning
-            // false.
-            return Read();
+            // There is only one result set.
+            return false;
         }
 
         /// <summary>
@@ -206,7 +210,7 @@ namespace Obtenia.Importer
         /// <returns>true if the data reader is closed; otherwise false.</returns>
         bool IDataReader.IsClosed
         {
-            get { return DataReader.IsClosed; }
+            get { return ReadState == ReadState.Closed; }
         }
 
         /// <summary>
