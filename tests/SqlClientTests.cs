@@ -128,5 +128,29 @@ namespace obtenia.Tests
 			Assert.Empty(DataRepository.ResourcePerCategoryProvider.GetAll());
 			Assert.Equal(7, DataRepository.ResourceTypeProvider.GetAll().Count);
 		}
+
+		[Fact]
+		public void BulkInsertsWithoutATransactionGiveTheirConnectionBack()
+		{
+			DataRepository.ImportProvider.TruncateMainTables();
+			// A pool of one connection: a bulk copy that kept its own leaves none for the next one.
+			string connection = System.Configuration.ConfigurationManager.ConnectionStrings["netTiersConnectionString"].ConnectionString
+				+ ";Max Pool Size=1;Connect Timeout=5";
+			const string invariant = "System.Data.SqlClient";
+			new SqlLanguageProvider(connection, false, invariant).BulkInsert(null, new TList<Language> { LanguageBase.CreateLanguage("English") });
+			int language = DataRepository.LanguageProvider.GetAll().Single().Id;
+			new SqlLocalizedNameProvider(connection, false, invariant).BulkInsert(null, new TList<LocalizedName> { LocalizedNameBase.CreateLocalizedName("Arts", language) });
+			int label = DataRepository.LocalizedNameProvider.GetAll().Single().Id;
+			new SqlCategoryProvider(connection, false, invariant).BulkInsert(null, new TList<Category> { CategoryBase.CreateCategory(2, label, null) });
+			new SqlResourceProvider(connection, false, invariant).BulkInsert(null, new TList<Resource> { ResourceBase.CreateResource(10, "http://www.example.org/", 6) });
+			new SqlResourcePerCategoryProvider(connection, false, invariant).BulkInsert(null, new TList<ResourcePerCategory> { ResourcePerCategoryBase.CreateResourcePerCategory(2, 10) });
+			new SqlImportProvider(connection, false, invariant).BulkInsert(null, new TList<Import> { ImportBase.CreateImport(2, 7, "Top/Arts", "Arts", null, null) });
+			new SqlLanguageProvider(connection, false, invariant).BulkInsert(null, new TList<Language> { LanguageBase.CreateLanguage("French") });
+
+			Assert.Equal(2, DataRepository.LanguageProvider.GetAll().Count);
+			Assert.Equal(label, DataRepository.CategoryProvider.GetById(2).IdLabel);
+			Assert.Equal(10, DataRepository.ResourcePerCategoryProvider.GetByIdCategory(2).Single().IdResource);
+			Assert.Equal("Top/Arts", DataRepository.ImportProvider.GetAll().Single().Value);
+		}
 	}
 }

@@ -747,7 +747,15 @@ namespace obtenia.Data.SqlClient
 				}
 			}
 			
-			sbc.WriteToServer(dataTable);
+			try
+			{
+				sbc.WriteToServer(dataTable);
+			}
+			finally
+			{
+				// Gives back the connection the copy opened itself; a transaction's connection stays open.
+				sbc.Close();
+			}
 			
 			// Changes are accepted only after WriteToServer returns; if the copy throws, the
 			// entities stay Added and can be retried.

@@ -810,7 +810,15 @@ namespace obtenia.Data.SqlClient
 		
 			// If WriteToServer throws, no entity is accepted, so they stay Added and can be
 			// retried.
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				// Gives back the connection the copy opened itself; a transaction's connection stays open.
+				bulkCopy.Close();
+			}
 			// States are accepted only after a successful write, and again only for the Added
 			// ones, so the two loops pick the same entities.
 			foreach (Import entity in entities)

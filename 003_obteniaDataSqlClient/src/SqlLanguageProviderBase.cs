@@ -729,7 +729,15 @@ namespace obtenia.Data.SqlClient
 			}
 
 			// An empty table, from an empty list or one with no added entities, sends no rows.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				// Gives back the connection the copy opened itself; a transaction's connection stays open.
+				bulkCopy.Close();
+			}
 
 			// States are accepted only after the copy succeeds. If WriteToServer throws, the
 			// entities stay Added and can be sent again.

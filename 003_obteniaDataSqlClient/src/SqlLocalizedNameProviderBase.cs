@@ -620,7 +620,15 @@ namespace obtenia.Data.SqlClient
 			}
 
 			// perform the bulk insert
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				// Gives back the connection the copy opened itself; a transaction's connection stays open.
+				bulkCopy.Close();
+			}
 			
 			// cleanup
 		    foreach(LocalizedName entity in entities)

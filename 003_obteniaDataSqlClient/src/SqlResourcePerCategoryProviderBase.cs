@@ -724,7 +724,15 @@ namespace obtenia.Data.SqlClient
 			}
 				
 			// write the dataTable to the destination.
-			sqlCopy.WriteToServer(dataTable);	
+			try
+			{
+				sqlCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				// Gives back the connection the copy opened itself; a transaction's connection stays open.
+				sqlCopy.Close();
+			}
 			
 			// clear up all entities item states 
 			foreach (ResourcePerCategory entity in entities)

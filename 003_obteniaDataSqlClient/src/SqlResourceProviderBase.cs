@@ -764,7 +764,15 @@ IDataReader reader = null;
 		}
 			
 			// write data
-			bulkCopy.WriteToServer(schemaTable);
+			try
+			{
+				bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				// Gives back the connection the copy opened itself; a transaction's connection stays open.
+				bulkCopy.Close();
+			}
 			
 			// State is accepted only after WriteToServer returns. If the copy throws, every entity
 			// keeps its Added state and can be retried.

@@ -650,7 +650,15 @@ namespace obtenia.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				// Gives back the connection the copy opened itself; a transaction's connection stays open.
+				bulkCopy.Close();
+			}
 
 			foreach(ResourceType entity in entities)
 			{
